@@ -9,7 +9,8 @@ namespace FentaZa.Taobao.HotAnalytic
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmMain());
+            if (DoTimeCheck() && CheckValidate())
+                Application.Run(new frmMain());
         }
         public static bool DoTimeCheck()
         {

@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+namespace FentaZa.Taobao.HotAnalytic
+{
+    class frmMain : Form
+    {
+    }
+}
